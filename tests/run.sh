@@ -1,6 +1,6 @@
 #!/bin/bash
 # Checks the pages of a copy of the site on a fresh database.
-dotnet build src/EntitySampleSummingWebApp >/dev/null || exit 1
+dotnet build -clp:ErrorsOnly src/EntitySampleSummingWebApp || exit 1
 t=$(mktemp -d) && cp -r nginx.conf src $t && cd $t/src/EntitySampleSummingWebApp/App_Data
 rm -f *.db && sqlite3 EmployeeTimeSheet.db ".read EmployeeTimeSheet.sql" "INSERT INTO EmployeeTimeSheet VALUES
 (1,2,'Bob','09:00','2026-01-08','Delta'),(2,1,'Ann','08:30','2026-01-05','Alpha'),(3,1,'Ann','07:45','2026-01-06','Beta'),
