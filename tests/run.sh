@@ -7,9 +7,9 @@ rm -f *.db && sqlite3 EmployeeTimeSheet.db ".read EmployeeTimeSheet.sql" "INSERT
 (4,1,'Ann','01:00','2026-01-07','Alpha'),(5,1,'Ann','02:10','2026-02-03','Gamma')"
 cd $t
 fastcgi-mono-server4 --applications=/:src/EntitySampleSummingWebApp --socket=tcp:127.0.0.1:9000 &>log & f=$!
-nginx -p $t -c nginx.conf 2>log & n=$!
-trap 'kill $f $n' EXIT
-curl -s --retry 30 --retry-connrefused --retry-delay 1 127.0.0.1:8080 >log
+nginx -p $t -c nginx.conf 2>>log & n=$!
+trap 'kill $f $n; rm -rf $t' EXIT
+curl -s --retry 30 --retry-connrefused --retry-delay 1 127.0.0.1:8080 >/dev/null
 p=0 e=0
 check() { curl -s "127.0.0.1:8080$1" | tr -d '\n' | grep -q "$2" && p=$((p+1)) || { e=$((e+1)); echo "FAIL: $1"; }; }
 # a month's rows only, each EmpId linked to the details
